@@ -7,13 +7,14 @@ namespace Context_Menu_Editor
         {
             bool result = true;
 
-            RegistryKey removeShell = Registry.ClassesRoot.OpenSubKey(@"Directory\Background\shell\", true);
-
             try
             {
                 // A missing shell key, a missing item or a denied delete all end here, returning
                 // false.
-                removeShell.DeleteSubKeyTree(itemName); 
+                using (RegistryKey removeShell = Registry.ClassesRoot.OpenSubKey(@"Directory\Background\shell\", true))
+                {
+                    removeShell.DeleteSubKeyTree(itemName); 
+                }
             }
             catch (System.Exception)
             {
