@@ -21,10 +21,10 @@ namespace Context_Menu_Editor
 
             System.Drawing.Icon SmallIcon = null;
             // Null when the file holds no icon or extraction fails.
-            if (smallIco != System.IntPtr.Zero) SmallIcon = System.Drawing.Icon.FromHandle(smallIco);
-            // Only the handle that is not returned is destroyed; the returned Icon still uses its
-            // handle.
+            if (smallIco != System.IntPtr.Zero) SmallIcon = (System.Drawing.Icon)System.Drawing.Icon.FromHandle(smallIco).Clone();
+            // The returned Icon is a copy that owns its own handle, so both handles are destroyed.
             DestroyIcon(largeIco);
+            DestroyIcon(smallIco);
 
             return SmallIcon;
         }
@@ -38,8 +38,9 @@ namespace Context_Menu_Editor
 
             System.Drawing.Icon largeIcon = null;
             // Null when the file holds no icon or extraction fails.
-            if (largeIco != System.IntPtr.Zero) largeIcon = System.Drawing.Icon.FromHandle(largeIco);
+            if (largeIco != System.IntPtr.Zero) largeIcon = (System.Drawing.Icon)System.Drawing.Icon.FromHandle(largeIco).Clone();
             DestroyIcon(smallIco);
+            DestroyIcon(largeIco);
 
             return largeIcon;
         }

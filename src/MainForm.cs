@@ -42,10 +42,12 @@ namespace Context_Menu_Editor
                 foreach (string itemName in shell.GetSubKeyNames())
                 {
                     string iconPath = GetIconPath(itemName);
-                    Icon icon = iconPath == null ? null : GetIcon.ExtractIconSmall(iconPath);
-                    if (icon != null)
+                    using (Icon icon = iconPath == null ? null : GetIcon.ExtractIconSmall(iconPath))
                     {
-                        imageListSmall.Images.Add(itemName, icon);
+                        if (icon != null)
+                        {
+                            imageListSmall.Images.Add(itemName, icon);
+                        }
                     }
                     listItems.Items.Add(itemName, itemName, itemName);
                 }
@@ -60,8 +62,10 @@ namespace Context_Menu_Editor
             }
 
             string iconPath = GetIconPath(listItems.SelectedItems[0].Text);
-            Icon icon = iconPath == null ? null : GetIcon.ExtractIconLarge(iconPath);
-            pictureIcon.Image = icon == null ? Properties.Resources.appshortcut : icon.ToBitmap();
+            using (Icon icon = iconPath == null ? null : GetIcon.ExtractIconLarge(iconPath))
+            {
+                pictureIcon.Image = icon == null ? Properties.Resources.appshortcut : icon.ToBitmap();
+            }
         }
 
         private void buttonRefresh_Click(object sender, EventArgs e)
