@@ -87,13 +87,13 @@ namespace Context_Menu_Editor
                 
 
                 // retrive some CPU information
-                foreach (ManagementObject womp in cpu.Get())
+                foreach (ManagementObject queryObj in cpu.Get())
                 {
                     // With several processor instances, the last one listed wins.
-                    cpuName = womp.GetPropertyValue("Name").ToString();
+                    cpuName = queryObj.GetPropertyValue("Name").ToString();
 
                     // CurrentClockSpeed is in MHz, so 3400 becomes "3.4 Ghz".
-                    Decimal cpuspeed = Convert.ToDecimal(womp.GetPropertyValue("CurrentClockSpeed")) / 1000;
+                    Decimal cpuspeed = Convert.ToDecimal(queryObj.GetPropertyValue("CurrentClockSpeed")) / 1000;
                     cpuClock = cpuspeed.ToString() + " Ghz";
 
                 }
@@ -120,9 +120,9 @@ namespace Context_Menu_Editor
         {
             try
             {
-                ManagementObjectSearcher cpu = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_OperatingSystem");
+                ManagementObjectSearcher query = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_OperatingSystem");
 
-                foreach (ManagementObject queryObj in cpu.Get())
+                foreach (ManagementObject queryObj in query.Get())
                 {
                     var regUser = queryObj.GetPropertyValue("RegisteredUser").ToString();
                     var regOrg = queryObj.GetPropertyValue("Organization").ToString();
@@ -146,9 +146,9 @@ namespace Context_Menu_Editor
 
             try
             {
-                ManagementObjectSearcher cpu = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_WinSAT");
+                ManagementObjectSearcher query = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_WinSAT");
 
-                foreach (ManagementObject queryObj in cpu.Get())
+                foreach (ManagementObject queryObj in query.Get())
                 {
                     // Returns the first WinSAT instance's WinSPRLevel; "??" is returned when there
                     // is none.
