@@ -98,9 +98,7 @@ namespace Context_Menu_Editor
 
                 }
 
-                string sysinfo = "Processor: " + cpuName + "\n" + "Processor Clock Speed: " + cpuClock + "\n" + "Total RAM: " + computerMem + "\n" + "System Type: " + systemType;
-
-                return sysinfo;
+                return "Processor: " + cpuName + "\n" + "Processor Clock Speed: " + cpuClock + "\n" + "Total RAM: " + computerMem + "\n" + "System Type: " + systemType;
             }
                 
             catch (ManagementException err)
@@ -142,8 +140,6 @@ namespace Context_Menu_Editor
 
         public static string GetWinSAT()
         {
-            string winsat = null;
-
             try
             {
                 ManagementObjectSearcher query = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_WinSAT");
@@ -152,8 +148,7 @@ namespace Context_Menu_Editor
                 {
                     // Returns the first WinSAT instance's WinSPRLevel; "??" is returned when there
                     // is none.
-                    winsat = queryObj["WinSPRLevel"].ToString();
-                    return winsat;
+                    return queryObj["WinSPRLevel"].ToString();
                 }
             }
 
