@@ -19,14 +19,14 @@ namespace Context_Menu_Editor
 
             ExtractIconExA(path, 0, ref largeIco, ref smallIco, 1);
 
-            System.Drawing.Icon SmallIcon = null;
+            System.Drawing.Icon smallIcon = null;
             // Null when the file holds no icon or extraction fails.
-            if (smallIco != System.IntPtr.Zero) SmallIcon = (System.Drawing.Icon)System.Drawing.Icon.FromHandle(smallIco).Clone();
+            if (smallIco != System.IntPtr.Zero) smallIcon = (System.Drawing.Icon)System.Drawing.Icon.FromHandle(smallIco).Clone();
             // The returned Icon is a copy that owns its own handle, so both handles are destroyed.
             DestroyIcon(largeIco);
             DestroyIcon(smallIco);
 
-            return SmallIcon;
+            return smallIcon;
         }
 
         public static System.Drawing.Icon ExtractIconLarge(string path)
