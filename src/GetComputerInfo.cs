@@ -25,7 +25,7 @@ namespace Context_Menu_Editor
         {
             try
             {
-                System.Management.ManagementObjectSearcher query = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_OperatingSystem");
+                ManagementObjectSearcher query = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_OperatingSystem");
 
                 foreach (ManagementObject queryObj in query.Get())
                 {
@@ -48,7 +48,7 @@ namespace Context_Menu_Editor
             }
             catch (ManagementException err)
             {
-                System.Windows.Forms.MessageBox.Show("Error retrieving the System Information" + err.Message);
+                MessageBox.Show("Error retrieving the System Information" + err.Message);
             }
             
             return "Operating System Info could not be loaded";
